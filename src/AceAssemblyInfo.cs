@@ -20,7 +20,7 @@ namespace Pridabex.AceoffixPkg
 			assemblyInfo.m_Name = assemblyName.Name;
 			assemblyInfo.m_Version = assemblyName.Version.ToString();
 			assemblyInfo.m_FileName = assemblyFileName;
-			assemblyInfo.m_FilePath = assemblyFileName.Substring(0, assemblyFileName.LastIndexOf(@"\"));
+			assemblyInfo.m_FilePath = System.IO.Path.GetDirectoryName(assemblyFileName);
 			assemblyInfo.m_FullFileName = assemblyFileName;
 			return assemblyInfo;
 		}
