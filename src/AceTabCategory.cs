@@ -55,35 +55,43 @@ namespace Pridabex.AceoffixPkg
 				{
 					// The default attribute means the plain ToolboxItem class, so it is built
 					// directly in the else branch.
-					if (toolboxItemAttribute.IsDefaultAttribute() == false)
+					try
 					{
-						// if we have a tox item we need to create it
-						toolboxItem = null;
-						Type	ct = toolboxItemAttribute.ToolboxItemType;
-						ConstructorInfo ci = ct.GetConstructor(new Type[] { typeof(Type) });
-						if (ci != null && ct != null)
+						if (toolboxItemAttribute.IsDefaultAttribute() == false)
 						{
-							// construct with type ref
-							toolboxItem = (ToolboxItem)ci.Invoke(new object[] { type });
+							// if we have a tox item we need to create it
+							toolboxItem = null;
+							Type	ct = toolboxItemAttribute.ToolboxItemType;
+							ConstructorInfo ci = ct.GetConstructor(new Type[] { typeof(Type) });
+							if (ci != null && ct != null)
+							{
+								// construct with type ref
+								toolboxItem = (ToolboxItem)ci.Invoke(new object[] { type });
+							}
+							else
+							{
+								// no default constructor so look for a paremeterless one
+								ci = ct.GetConstructor(new Type[] { });
+								// A custom item class with neither constructor gives no item, and the
+								// type is left out.
+								if (ci != null)
+								{
+									toolboxItem = (ToolboxItem)ci.Invoke(new object[] { });
+									// Without a Type argument the item is still blank, so Initialize
+									// must bind it to the component type.
+									toolboxItem.Initialize(type);
+								}
+							}
 						}
 						else
 						{
-							// no default constructor so look for a paremeterless one
-							ci = ct.GetConstructor(new Type[] { });
-							// A custom item class with neither constructor gives no item, and the
-							// type is left out.
-							if (ci != null)
-							{
-								toolboxItem = (ToolboxItem)ci.Invoke(new object[] { });
-								// Without a Type argument the item is still blank, so Initialize
-								// must bind it to the component type.
-								toolboxItem.Initialize(type);
-							}
+							toolboxItem = new ToolboxItem(type);
 						}
 					}
-					else
+					catch (Exception)
 					{
-						toolboxItem = new ToolboxItem(type);
+						// this type gives no item; try the next type...
+						continue;
 					}
 				}
 				if (toolboxItem != null)
