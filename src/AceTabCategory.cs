@@ -45,7 +45,7 @@ namespace Pridabex.AceoffixPkg
 				// type must have a suitable constructor or factory method
 				if (type.GetConstructor(new Type[] { typeof(Type) }) == null && type.GetConstructor(new Type[] { }) == null)
 					continue;
-				// check for an associated tox item
+				// check for an associated toolbox item
 				AttributeCollection attributes = TypeDescriptor.GetAttributes(type);
 				// TypeDescriptor is used so that attributes added at design time count, and not
 				// only the compiled ones.
@@ -59,7 +59,7 @@ namespace Pridabex.AceoffixPkg
 					{
 						if (toolboxItemAttribute.IsDefaultAttribute() == false)
 						{
-							// if we have a tox item we need to create it
+							// if we have a toolbox item we need to create it
 							toolboxItem = null;
 							Type	ct = toolboxItemAttribute.ToolboxItemType;
 							ConstructorInfo ci = ct.GetConstructor(new Type[] { typeof(Type) });
@@ -70,7 +70,7 @@ namespace Pridabex.AceoffixPkg
 							}
 							else
 							{
-								// no default constructor so look for a paremeterless one
+								// no default constructor so look for a parameterless one
 								ci = ct.GetConstructor(new Type[] { });
 								// A custom item class with neither constructor gives no item, and the
 								// type is left out.
@@ -117,11 +117,11 @@ namespace Pridabex.AceoffixPkg
 		{
 			ArrayList assemblies = new ArrayList();
 			DirectoryInfo	td = new DirectoryInfo(m_Path);
-			for (int vstIndex = 0; vstIndex < m_Assemblies.Length; vstIndex++)
+			for (int assemblyIndex = 0; assemblyIndex < m_Assemblies.Length; assemblyIndex++)
 			{
 				// Names are relative to m_Path. An absolute name would override it, because
 				// Path.Combine keeps the second path when it is rooted.
-				FileInfo	fi = new FileInfo(Path.Combine(m_Path, m_Assemblies[vstIndex]));
+				FileInfo	fi = new FileInfo(Path.Combine(m_Path, m_Assemblies[assemblyIndex]));
 				if (fi.Exists)
 				{
 					try 
@@ -153,9 +153,9 @@ namespace Pridabex.AceoffixPkg
 					// item it would have given.
 					try 
 					{
-						Assembly reportingSvcAssembly = ((AceAssemblyInfo)assemblies[assemblyIndex]).GetAssembly();
-						if (reportingSvcAssembly != null)
-							AppendAssemblyToolboxItems(reportingSvcAssembly, m_ToolboxItems);
+						Assembly assembly = ((AceAssemblyInfo)assemblies[assemblyIndex]).GetAssembly();
+						if (assembly != null)
+							AppendAssemblyToolboxItems(assembly, m_ToolboxItems);
 					}
 					catch (Exception)
 					{
