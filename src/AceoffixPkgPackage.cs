@@ -74,8 +74,8 @@ namespace Pridabex.AceoffixPkg
 			// The folder of the first module of this assembly, so the control library is looked up
 			// next to the add-in rather than in the IDE's working directory.
 			string szAssemblyLocation = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-            AceTabCategory m_BrowserCat = new AceTabCategory(WebFormTabName, new string[] { "aceoffix.dll" }, szAssemblyLocation);
-			m_Categories.Add(m_BrowserCat);
+            AceTabCategory webFormTabCategory = new AceTabCategory(WebFormTabName, new string[] { "aceoffix.dll" }, szAssemblyLocation);
+			m_Categories.Add(webFormTabCategory);
             // Each category is initialized here, before either toolbox event can reach Register or
             // UnRegister.
             for (int i = 0; i < m_Categories.Count; ++i)
